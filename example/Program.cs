@@ -7,3 +7,6 @@ foreach (string vin in args)
     Console.WriteLine($"{vin}: vincheck {DigitChecker.vincheck(vin)}");
     Console.WriteLine(DigitChecker.decodeVIN(vin));
 }
+
+Console.WriteLine("Outcoming Bluetooth COM ports:");
+Console.WriteLine(PortChecker.OutcomingBT());
