@@ -77,19 +77,20 @@ namespace VINCHECK
             string vin = reformatVin(vinpassed);
             // Each weight belongs to the VIN position with the same index. Position 9 (index 8)
             // has weight 0, so the check digit never counts towards its own sum. The table has 17
-            // entries, so an input longer than 17 characters throws IndexOutOfRangeException
-            // inside the loop.
+            // entries, so the loop stops there and a longer input is reported as "false" below.
             int[] lookup = { 8, 7, 6, 5, 4, 3, 2, 10, 0, 9, 8, 7, 6, 5, 4, 3, 2 };
             int Sum = 0;
             int Product = 0;
             string calcvalue;
 
-            for (int i = 0; i < vin.Length; i++)
+            for (int i = 0; i < vin.Length && i < lookup.Length; i++)
             {
-                // A character missing from letterValues (I, O, Q, punctuation) maps to "", and
-                // Convert.ToInt32("") throws FormatException. Every character must therefore be a
-                // digit or a listed letter before this method is called.
-                Product = Convert.ToInt32(getVinDigit(Convert.ToString(vin[i])));
+                // A character missing from letterValues (I, O, Q, punctuation) maps to "", which
+                // is no number, so the VIN is reported as "false".
+                if (!int.TryParse(getVinDigit(Convert.ToString(vin[i])), out Product))
+                {
+                    return ("false");
+                }
                 Sum = Sum + (Product * lookup[i]); //multiply
             }
 
@@ -102,8 +103,8 @@ namespace VINCHECK
             }
             // The length test comes after the loop, so a short input has already been summed.
             // Index 8 exists only from 9 characters up, and anything shorter is reported as
-            // "false".
-            if (vin.Length < 9)
+            // "false", as is anything longer than 17.
+            if (vin.Length < 9 || vin.Length > 17)
             {
                 return ("false");
             }
@@ -129,8 +130,7 @@ namespace VINCHECK
             string vin = reformatVin(rawvin);
             string testreturn; //string to return
 
-            // Only a full 17-character VIN is decoded. Because vincheck has no length limit of its
-            // own, this test also keeps its weight table from being overrun.
+            // Only a full 17-character VIN is decoded.
             if (vin.Length != 17 || vin.Length == 0)//string discrapency
             { return ("Invalid length"); }
 

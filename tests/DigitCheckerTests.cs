@@ -12,6 +12,7 @@ public class DigitCheckerTests
     [Theory]
     [InlineData("1HD1GM416DT555555", "false")] // another check digit
     [InlineData("1HD1GM41", "false")]          // under 9 characters
+    [InlineData("1HD1GM415DT5555555", "false")] // over 17 characters
     [InlineData("1HD1KB41X7Y123456", "true")]  // a check digit of 10 is written X
     [InlineData("1hd1gm 415dt 555555", "true")] // lower case and spaces
     public void VincheckBranches(string vin, string expected)
@@ -41,6 +42,7 @@ public class DigitCheckerTests
     {
         Assert.Equal("Invalid length", DigitChecker.decodeVIN("1HD1KB41X7Y12345"));
         Assert.Equal("", DigitChecker.decodeVIN("1HD1KB4107Y123456"));
+        Assert.Equal("", DigitChecker.decodeVIN("1HD1KB41X7Y12345O")); // O for 0 has no value
     }
 
     [Fact]
