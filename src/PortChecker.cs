@@ -1,5 +1,6 @@
 using System;
 using System.Diagnostics;
+using System.Threading.Tasks;
 namespace VINCHECK
 
 {
@@ -18,17 +19,21 @@ namespace VINCHECK
             // Redirecting the output streams requires UseShellExecute to be false.
             si.UseShellExecute = false;
             si.CreateNoWindow = true;
-            Process p = new Process { StartInfo = si };
+            using Process p = new Process { StartInfo = si };
             p.Start();
+            // Standard error is read alongside standard output, so that neither pipe fills up
+            // while the other is read.
+            Task<string> errorRead = p.StandardError.ReadToEndAsync();
             string output = p.StandardOutput.ReadToEnd();
-            string error = p.StandardError.ReadToEnd();
+            string error = errorRead.Result;
+            p.WaitForExit();
 
             // Line breaks between several ports are kept.
             output = output.Replace("COM", "");
             
             // Any text on standard error, even a warning, returns the not-found message and
-            // discards the ports.
-            if (error != "")
+            // discards the ports; so does finding no port.
+            if (error != "" || output == "")
             {
                 return "No Outcoming COMPORT Found.";
             }

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Threading.Tasks;
 using VINCHECK;
 using Xunit;
 
@@ -27,6 +28,29 @@ public class PortCheckerTests
         {
             Environment.SetEnvironmentVariable("PNP_DEVICES", null);
             File.Delete(table);
+        }
+    }
+
+    [Fact]
+    public void OutcomingBTReadsBothStreamsWithoutHanging()
+    {
+        // A powershell.exe of this test's own, first on PATH, writes more warnings than a pipe holds.
+        string dir = Directory.CreateTempSubdirectory().FullName;
+        string script = Path.Combine(dir, "powershell.exe");
+        string path = Environment.GetEnvironmentVariable("PATH");
+        try
+        {
+            File.WriteAllText(script, "#!/bin/sh\nyes 'WARNING: no property for this device' | head -n 3000 >&2\necho COM5\n");
+            File.SetUnixFileMode(script, UnixFileMode.UserRead | UnixFileMode.UserExecute);
+            Environment.SetEnvironmentVariable("PATH", dir + ":" + path);
+            Task<string> ports = Task.Run(PortChecker.OutcomingBT);
+            Assert.True(ports.Wait(TimeSpan.FromSeconds(30)), "OutcomingBT hung");
+            Assert.Equal("No Outcoming COMPORT Found.", ports.Result);
+        }
+        finally
+        {
+            Environment.SetEnvironmentVariable("PATH", path);
+            Directory.Delete(dir, true);
         }
     }
 }
