@@ -68,7 +68,7 @@ namespace VINCHECK
             // Uppercases the input and removes whitespace anywhere in it, so "1hd 1kb..." and
             // "1HD1KB..." decode alike. Every public entry point passes its input through here, so
             // lookups only ever see uppercase text.
-            return Regex.Replace(Convert.ToString(v).ToUpper(), @"\s+", "");
+            return Regex.Replace(v.ToUpper(), @"\s+", "");
         }
 
         //Check digit check, returns "true" or "false"
@@ -112,7 +112,7 @@ namespace VINCHECK
             {
                 // Both sides are compared as text so that the "X" case and the digit cases use one
                 // comparison.
-                if (calcvalue.ToString() == vin[8].ToString())
+                if (calcvalue == vin[8].ToString())
                 {
                     return ("true");
                 }
@@ -128,8 +128,6 @@ namespace VINCHECK
         public static string decodeVIN(string rawvin)
         {
             string vin = reformatVin(rawvin);
-            string testreturn; //string to return
-
             // Only a full 17-character VIN is decoded.
             if (vin.Length != 17 || vin.Length == 0)//string discrapency
             { return ("Invalid length"); }
@@ -138,14 +136,13 @@ namespace VINCHECK
             // gives the same string, so the result matches a check on vin.
             if (vincheck(rawvin) == "true")
             {
-                testreturn = buildMotorcycleInfo(vin);                             //call builder in file
-                return (testreturn);
+                return (buildMotorcycleInfo(vin));                             //call builder in file
             }
             else
             {
                 // A failed check digit yields an empty string, which callers can tell apart from
                 // "Invalid length".
-                return testreturn = "";
+                return ("");
             }
         }
 
@@ -427,13 +424,13 @@ namespace VINCHECK
                     // set[2], 2014 to 2016 is set[3], and 2017 onward is set[4]. For example, code
                     // T gives 2026 and so reads set[4]. An empty cell for that year comes out as
                     // "".
-                    if (Convert.ToInt32(getmodelYearHIGH(vin).ToString()) > 2007)
+                    if (Convert.ToInt32(getmodelYearHIGH(vin)) > 2007)
                     {
-                        if (Convert.ToInt32(getmodelYearHIGH(vin).ToString()) < 2014)
+                        if (Convert.ToInt32(getmodelYearHIGH(vin)) < 2014)
                         {
                             return (set[2]);
                         }
-                        else if (Convert.ToInt32(getmodelYearHIGH(vin).ToString()) > 2013 && Convert.ToInt32(getmodelYearHIGH(vin).ToString()) < 2017) //these specifics
+                        else if (Convert.ToInt32(getmodelYearHIGH(vin)) > 2013 && Convert.ToInt32(getmodelYearHIGH(vin)) < 2017) //these specifics
                         {
                             return (set[3]);
                         }
