@@ -78,20 +78,20 @@ namespace VINCHECK
             // Each weight belongs to the VIN position with the same index. Position 9 (index 8)
             // has weight 0, so the check digit never counts towards its own sum. The table has 17
             // entries, so the loop stops there and a longer input is reported as "false" below.
-            int[] lookup = { 8, 7, 6, 5, 4, 3, 2, 10, 0, 9, 8, 7, 6, 5, 4, 3, 2 };
+            int[] weights = { 8, 7, 6, 5, 4, 3, 2, 10, 0, 9, 8, 7, 6, 5, 4, 3, 2 };
             int Sum = 0;
-            int Product = 0;
+            int digitValue = 0;
             string calcvalue;
 
-            for (int i = 0; i < vin.Length && i < lookup.Length; i++)
+            for (int i = 0; i < vin.Length && i < weights.Length; i++)
             {
                 // A character missing from letterValues (I, O, Q, punctuation) maps to "", which
                 // is no number, so the VIN is reported as "false".
-                if (!int.TryParse(getVinDigit(Convert.ToString(vin[i])), out Product))
+                if (!int.TryParse(getVinDigit(Convert.ToString(vin[i])), out digitValue))
                 {
                     return ("false");
                 }
-                Sum = Sum + (Product * lookup[i]); //multiply
+                Sum = Sum + (digitValue * weights[i]); //multiply
             }
 
             // The remainder is always 0 to 10. For example, a sum of 230 gives 230 % 11 = 10,
@@ -311,11 +311,11 @@ namespace VINCHECK
         {
             // The model year is the 10th character. Returns the earlier of the two years in
             // modelYear, so S gives 1995 here.
-            string modelYear_i = vin.Substring(9, 1);
+            string yearCode = vin.Substring(9, 1);
 
             foreach (var set in modelYear)
             {
-                if (set[0] == modelYear_i)
+                if (set[0] == yearCode)
                 {
                     return (set[1]); //10th character
                 }
@@ -328,11 +328,11 @@ namespace VINCHECK
         /// </summary>
         private static string getmodelYearHIGH(string vin)
         {
-            string modelYear_i = vin.Substring(9, 1);
+            string yearCode = vin.Substring(9, 1);
 
             foreach (var set in modelYear)
             {
-                if (set[0] == modelYear_i)
+                if (set[0] == yearCode)
                 {
                     return (set[2]); //10th character
                 }
@@ -454,11 +454,11 @@ namespace VINCHECK
             string vin = reformatVin(rawvin);
             // The model code is the 5th and 6th characters together, matched against the first
             // column of modelID.
-            string modelID_p1 = vin.Substring(4, 2);
+            string modelCode = vin.Substring(4, 2);
 
             foreach (var set in modelID)
             {
-                if (set[0] == modelID_p1)
+                if (set[0] == modelCode)
                 {
                     // Returns the short model code, for example "FLHRI, FLHR" for FB.
                     return (set[2]);
@@ -471,7 +471,7 @@ namespace VINCHECK
         public static string getModelDEC(string rawvin)
         {
             string vin = reformatVin(rawvin);
-            string modelID_p1 = vin.Substring(4, 2);
+            string modelCode = vin.Substring(4, 2);
 
             // Passing useUserOverride false keeps the casing rules independent of the machine's
             // regional settings.
@@ -479,7 +479,7 @@ namespace VINCHECK
 
             foreach (var set in modelID)
             {
-                if (set[0] == modelID_p1)
+                if (set[0] == modelCode)
                 {
                     // The name is lowercased first because ToTitleCase leaves all-capital words
                     // unchanged. For example, "TOURING ROAD KING" becomes "Touring Road King". A
@@ -760,21 +760,21 @@ namespace VINCHECK
         /// </summary>
         private static string buildMotorcycleInfo(string vin)
         {
-            string testbuild;
+            string summary;
 
             // Lines end with CR LF. The year shown is the later one from getmodelYearHIGH.
-            testbuild = ($"VIN: {vin}\r\nModel year: {getmodelYearHIGH(vin)}\r\n");//called by all
-            testbuild += ($"Model Decoded: {getModelDEC(vin)}\r\n");
-            testbuild += ($"Model Code: {getModelID(vin)}\r\n");
-            testbuild += ($"Engine: {getEngine(vin)}\r\n");
-            testbuild += ($"Manufactured: {getManufactureID(vin)}\r\n");
-            testbuild += ($"Weight class: {getWeightClass(vin)}\r\n");
-            testbuild += ($"Introduced: {intro(vin)}\r\n");
-            testbuild += ($"Manufacturing plant: {getManuPlant(vin)}\r\n");
+            summary = ($"VIN: {vin}\r\nModel year: {getmodelYearHIGH(vin)}\r\n");//called by all
+            summary += ($"Model Decoded: {getModelDEC(vin)}\r\n");
+            summary += ($"Model Code: {getModelID(vin)}\r\n");
+            summary += ($"Engine: {getEngine(vin)}\r\n");
+            summary += ($"Manufactured: {getManufactureID(vin)}\r\n");
+            summary += ($"Weight class: {getWeightClass(vin)}\r\n");
+            summary += ($"Introduced: {intro(vin)}\r\n");
+            summary += ($"Manufacturing plant: {getManuPlant(vin)}\r\n");
             // The summary always ends with ":END" and no line break after it, so a reader of the
             // text can find where it ends.
-            testbuild += (@":END");                                             //pvt eom
-            return (testbuild);
+            summary += (@":END");                                             //pvt eom
+            return (summary);
         }
 
     }
